@@ -99,15 +99,15 @@ namespace WaveformAnalyzerConfig {
                     // If the stored alignment matches none of these cases, the designer default
                     // radioButtonLT stays checked.
                     switch (wanalyzer_buddy_picture.nAlignment) {
-                        case AudioSoundRecorderApi.enumBuddyAlignment.LEFT_TOP:     radioButtonLT.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.CENTER_TOP:   radioButtonCT.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.RIGHT_TOP:    radioButtonRT.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.LEFT_MIDDLE:  radioButtonLM.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.CENTER_MIDDLE:radioButtonCM.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.RIGHT_MIDDLE: radioButtonRM.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.LEFT_BOTTOM:  radioButtonLB.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.CENTER_BOTTOM:radioButtonCB.Checked = true; break;
-                        case AudioSoundRecorderApi.enumBuddyAlignment.RIGHT_BOTTOM: radioButtonRB.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_LEFT_TOP:     radioButtonLT.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_CENTER_TOP:   radioButtonCT.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_RIGHT_TOP:    radioButtonRT.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_LEFT_MIDDLE:  radioButtonLM.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_CENTER_MIDDLE:radioButtonCM.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_RIGHT_MIDDLE: radioButtonRM.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_LEFT_BOTTOM:  radioButtonLB.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_CENTER_BOTTOM:radioButtonCB.Checked = true; break;
+                        case AudioSoundRecorderApi.enumBuddyAlignment.BUA_RIGHT_BOTTOM: radioButtonRB.Checked = true; break;
                     }
 
                     textBoxResizeWidth.Text =  (wanalyzer_buddy_picture.nResizeWidth).ToString();
@@ -155,15 +155,15 @@ namespace WaveformAnalyzerConfig {
                 // These checks must mirror the switch in FormPictures_Load. Because the last
                 // branch is a plain else, RIGHT_BOTTOM is also what gets sent if no button is
                 // checked.
-                if (radioButtonLT.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.LEFT_TOP;
-                else if (radioButtonCT.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.CENTER_TOP;
-                else if (radioButtonRT.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.RIGHT_TOP;
-                else if (radioButtonLM.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.LEFT_MIDDLE;
-                else if (radioButtonCM.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.CENTER_MIDDLE;
-                else if (radioButtonRM.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.RIGHT_MIDDLE;
-                else if (radioButtonLB.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.LEFT_BOTTOM;
-                else if (radioButtonCB.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.CENTER_BOTTOM;
-                else wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.RIGHT_BOTTOM;
+                if (radioButtonLT.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_LEFT_TOP;
+                else if (radioButtonCT.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_CENTER_TOP;
+                else if (radioButtonRT.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_RIGHT_TOP;
+                else if (radioButtonLM.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_LEFT_MIDDLE;
+                else if (radioButtonCM.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_CENTER_MIDDLE;
+                else if (radioButtonRM.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_RIGHT_MIDDLE;
+                else if (radioButtonLB.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_LEFT_BOTTOM;
+                else if (radioButtonCB.Checked) wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_CENTER_BOTTOM;
+                else wanalyzer_buddy_picture.nAlignment = AudioSoundRecorderApi.enumBuddyAlignment.BUA_RIGHT_BOTTOM;
 
                 wanalyzer_buddy_picture.bKeepVisible = checkBoxKeepVisible.Checked;
                 // A newly browsed file sends picture and parameters together. Otherwise only the
