@@ -560,6 +560,7 @@ namespace WaveformAnalyzerConfig
             this.labelTexts.Name = "labelTexts";
             this.labelTexts.Size = new System.Drawing.Size(16, 16);
             this.labelTexts.TabIndex = 6;
+            this.labelTexts.Click += new System.EventHandler(this.labelTexts_Click);
             // 
             // labelTicks
             // 
@@ -570,6 +571,7 @@ namespace WaveformAnalyzerConfig
             this.labelTicks.Name = "labelTicks";
             this.labelTicks.Size = new System.Drawing.Size(16, 16);
             this.labelTicks.TabIndex = 5;
+            this.labelTicks.Click += new System.EventHandler(this.labelTicks_Click);
             // 
             // labelBackground
             // 
@@ -580,6 +582,7 @@ namespace WaveformAnalyzerConfig
             this.labelBackground.Name = "labelBackground";
             this.labelBackground.Size = new System.Drawing.Size(16, 16);
             this.labelBackground.TabIndex = 4;
+            this.labelBackground.Click += new System.EventHandler(this.labelBackground_Click);
             // 
             // FormRulersSettings
             // 
