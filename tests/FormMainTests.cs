@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -9,8 +10,7 @@ namespace WaveformAnalyzerConfig.Tests
         [Fact]
         public void LineAddedOnALoadedSoundAppearsInTheList()
         {
-            FormMain form = new FormMain();
-            form.Show();
+            FormMain form = Ui.Shown(new FormMain());
             Ui.Click(form, "buttonLoadSound", Ui.OpenFile(Ui.WriteWav(5000)));
             Assert.Equal("Duration: 5000 ms", Ui.Find<Label>(form, "labelDuration").Text);
 
@@ -22,6 +22,26 @@ namespace WaveformAnalyzerConfig.Tests
 
             ListBox list = Ui.Find<ListBox>(form, "listBoxGraphicItems");
             Assert.Equal(new object[] { "1 - Chorus" }, list.Items.Cast<object>());
+            form.Close();
+        }
+
+        [Fact]
+        public void RefusedSoundFileGetsAMessageAndKeepsTheDurationShown()
+        {
+            FormMain form = Ui.Shown(new FormMain());
+            string notAWav = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(notAWav, "not a sound");
+            List<Form> messages = new List<Form>();
+            Ui.Click(form, "buttonLoadSound", dialog =>
+            {
+                if (dialog.Text == "Open")
+                    Ui.OpenFile(notAWav)(dialog);
+                else
+                    messages.Add(dialog);
+            });
+
+            Assert.Single(messages);
+            Assert.Equal("Duration: 0 ms", Ui.Find<Label>(form, "labelDuration").Text);
             form.Close();
         }
     }

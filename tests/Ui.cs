@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace WaveformAnalyzerConfig.Tests
@@ -11,6 +12,15 @@ namespace WaveformAnalyzerConfig.Tests
     /// </summary>
     internal static class Ui
     {
+        /// <summary>
+        /// Shows the dialog, which runs its Load, and hands it back.
+        /// </summary>
+        public static T Shown<T>(T dialog) where T : Form
+        {
+            dialog.Show();
+            return dialog;
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
@@ -18,31 +28,31 @@ namespace WaveformAnalyzerConfig.Tests
 
         /// <summary>
         /// Clicks the named control. Each form that opens while the click runs is handed once to
-        /// answer, which must close it.
+        /// answer, then closed if answer left it open.
         /// </summary>
         public static void Click(Control parent, string name, Action<Form> answer)
         {
-            List<Form> known = new List<Form>();
-            foreach (Form form in Application.OpenForms)
-                known.Add(form);
+            List<Form> known = Application.OpenForms.Cast<Form>().ToList();
             Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                foreach (Form form in new List<Form>(OpenForms()))
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (known.Contains(form) || !form.Visible)
                         continue;
                     known.Add(form);
                     try { answer(form); }
-                    catch (Exception e) { failure = e; form.Close(); }
+                    catch (Exception e) { failure = e; }
+                    if (form.DialogResult == DialogResult.None)
+                        form.Close();
                 }
             };
             timer.Start();
             try
             {
-                Control control = parent.Controls.Find(name, true)[0];
+                Control control = Find<Control>(parent, name);
                 if (control is Button)
                     ((Button)control).PerformClick();
                 else
@@ -56,18 +66,16 @@ namespace WaveformAnalyzerConfig.Tests
                 throw failure;
         }
 
-        private static IEnumerable<Form> OpenForms()
-        {
-            foreach (Form form in Application.OpenForms)
-                yield return form;
-        }
-
         /// <summary>
-        /// Answers a message box, counting it.
+        /// Clicks OK and asserts that it is refused: one message box, and the dialog stays open.
         /// </summary>
-        public static Action<Form> CloseCounting(List<Form> messages)
+        public static void ClickOkRefused(Form dialog)
         {
-            return form => { messages.Add(form); form.Close(); };
+            List<Form> messages = new List<Form>();
+            Click(dialog, "buttonOK", messages.Add);
+            Xunit.Assert.Single(messages);
+            Xunit.Assert.True(dialog.Visible);
+            dialog.Close();
         }
 
         /// <summary>
