@@ -173,14 +173,25 @@ namespace WaveformAnalyzerConfig
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
-			short hZF = Convert.ToInt16(textBoxZoom.Text);
-			// Zoom factors below 1 are rejected, and focus goes back to the box with its text
-			// selected for re-entry.
-			if (hZF < 1) {
+			short hZF;
+			// Zoom factors below 1, and text that is no Int16 (empty, letters, above 32767), are
+			// rejected, and focus goes back to the box with its text selected for re-entry.
+			if (!Int16.TryParse(textBoxZoom.Text, out hZF) || hZF < 1) {
 				textBoxZoom.Focus();
 				textBoxZoom.SelectAll();
 				MessageBox.Show("The specified zoom factor is not within the supported range. Please, enter a number higher than 1");
 				return;
+			}
+			// The width and transparency boxes are only converted below, so text that is no Int16
+			// is refused here first.
+			short nValue;
+			foreach (TextBox textBox in new TextBox[] { textBoxPosLineWidth, textBoxPosLineTransp, textBoxPlayLineWidth, textBoxPlayLineTransp }) {
+				if (!Int16.TryParse(textBox.Text, out nValue)) {
+					textBox.Focus();
+					textBox.SelectAll();
+					MessageBox.Show("The specified value is not a number. Please, enter a number");
+					return;
+				}
 			}
 
 			AudioSoundRecorderApi.WANALYZER_GENERAL_SETTINGS generalSettings = new AudioSoundRecorderApi.WANALYZER_GENERAL_SETTINGS();

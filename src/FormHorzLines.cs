@@ -445,30 +445,36 @@ namespace WaveformAnalyzerConfig
 		{
 			// Duration is read once and used for every position check and message.
 			int duration = audioAPI.RecordedSound.GetDuration();
-			// Empty fields are caught before any conversion, so the user gets a range hint instead
-			// of a conversion exception.
-			if (textBoxStartPosition.Text == "")
+			// Fields that hold no number of their type (empty, letters, too large) are caught
+			// before any conversion, so the user gets a range hint instead of a conversion exception.
+			if (!Int32.TryParse(textBoxStartPosition.Text, out _))
 			{
 				textBoxStartPosition.Focus();
 				MessageBox.Show("Please, enter a number between 0 and " + duration.ToString());
 				return;
 			}
-			if (textBoxEndPosition.Text == "")
+			if (!Int32.TryParse(textBoxEndPosition.Text, out _))
 			{
 				textBoxEndPosition.Focus();
 				MessageBox.Show("Please, enter a number between 0 and " + duration.ToString());
 				return;
 			}
-			if (textBoxHeight.Text == "")
+			if (!Int16.TryParse(textBoxHeight.Text, out _))
 			{
 				textBoxHeight.Focus();
 				MessageBox.Show("Please, enter a number between 1 and 20");
 				return;
 			}
-			if (textBoxVertPos.Text == "")
+			if (!Int16.TryParse(textBoxVertPos.Text, out _))
 			{
 				textBoxVertPos.Focus();
 				MessageBox.Show("Please, enter a number between -100 and 100");
+				return;
+			}
+			if (!Int16.TryParse(textBoxLineTransp.Text, out _))
+			{
+				textBoxLineTransp.Focus();
+				MessageBox.Show("Please, enter a number between 0 and 255");
 				return;
 			}
 			//Start position

@@ -126,17 +126,26 @@ namespace WaveformAnalyzerConfig {
             }
 
             private void buttonOK_Click (object sender, System.EventArgs e) {
-                // Empty or non-numeric text throws FormatException here. A value outside
-                // -32768..32767 throws OverflowException. Both happen before the range check below
-                // can run.
-                short nTranspFactor = System.Convert.ToInt16 (textBoxTranspFactor.Text);
+                // Empty or non-numeric text, and a value outside -32768..32767, fail TryParse and
+                // get the same message as a value outside the range.
+                short nTranspFactor;
                 // The range 0..255 is inclusive at both ends. On failure the text is focused and
                 // selected so the user can retype it, and the dialog stays open with nothing sent.
-                if ((nTranspFactor < 0) || (nTranspFactor>255)) {
+                if (!Int16.TryParse (textBoxTranspFactor.Text, out nTranspFactor) || (nTranspFactor < 0) || (nTranspFactor>255)) {
                     textBoxTranspFactor.Focus();
                     textBoxTranspFactor.SelectAll();
                     MessageBox.Show ("The specified transparent factor is not within the supported range. Please, enter a number between 0 and 255");
                     return;
+                }
+                // Width and height are only converted below, so text that is no Int16 is refused
+                // here first.
+                foreach (TextBox textBoxSize in new TextBox[] { textBoxResizeWidth, textBoxResizeHeight }) {
+                    if (!Int16.TryParse (textBoxSize.Text, out _)) {
+                        textBoxSize.Focus();
+                        textBoxSize.SelectAll();
+                        MessageBox.Show ("The specified size is not a number. Please, enter a number");
+                        return;
+                    }
                 }
 
                 // The struct is declared without new, so C# requires every field to be assigned
@@ -146,9 +155,8 @@ namespace WaveformAnalyzerConfig {
 
                 wanalyzer_buddy_picture.nTranspFactor = nTranspFactor;
                 wanalyzer_buddy_picture.colorTransp = labelTranspColor.BackColor;
-                // Width and height follow the same conversion rules as the factor. Non-numeric
-                // text throws, and so does a size above 32767. Browse fills both boxes with the
-                // image's own size.
+                // Width and height passed TryParse above, so these conversions cannot throw.
+                // Browse fills both boxes with the image's own size.
                 wanalyzer_buddy_picture.nResizeWidth  = System.Convert.ToInt16 (textBoxResizeWidth.Text);
                 wanalyzer_buddy_picture.nResizeHeight = System.Convert.ToInt16 (textBoxResizeHeight.Text);
 
@@ -191,14 +199,21 @@ namespace WaveformAnalyzerConfig {
                 openFileDialog1.Title = "Load a picture file";
 
                 DialogResult ret = openFileDialog1.ShowDialog();
-                // Only Cancel returns early. An OpenFileDialog returns either OK or Cancel, so any
-                // other result is treated as a chosen file.
+                // Of the dialog's results only Cancel returns early. An OpenFileDialog returns
+                // either OK or Cancel, so any other result is treated as a chosen file.
                 if (ret == DialogResult.Cancel) return;
 
-                m_strPathname = openFileDialog1.FileName;
                 // A Bitmap built from a path keeps the file open for as long as the bitmap lives.
-                // Here that is for as long as it stays the preview background.
-                Bitmap someOtherBitmap = new Bitmap (m_strPathname);
+                // Here that is for as long as it stays the preview background. A file that is no
+                // picture gets a message, and the previous choice is kept.
+                Bitmap someOtherBitmap;
+                try { someOtherBitmap = new Bitmap (openFileDialog1.FileName); }
+                catch (ArgumentException) {
+                    MessageBox.Show ("The selected file is not a supported picture");
+                    return;
+                }
+                m_strPathname = openFileDialog1.FileName;
+                if (pictureBox1.BackgroundImage != null) pictureBox1.BackgroundImage.Dispose();
                 pictureBox1.BackgroundImage = someOtherBitmap;
                 // The top-left pixel is taken as the default transparent colour. For example, a
                 // logo drawn on a white background gets white. The user can still change it

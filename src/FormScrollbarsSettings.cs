@@ -111,8 +111,10 @@ namespace WaveformAnalyzerConfig
             AudioSoundRecorderApi.enumWaveScrollbarType type = (AudioSoundRecorderApi.enumWaveScrollbarType)comboBoxType.SelectedIndex;
             // The minimum height depends on the scrollbar type: at least 6 pixels for the
             // rectangle type and at least 12 for the waveform type. Any other type has no minimum
-            // here.
-            Int16 s = Convert.ToInt16(this.textBoxHeight.Text);
+            // here. Text that is no Int16 (empty, or above 32767) leaves s at 0, below either
+            // minimum.
+            Int16 s;
+            Int16.TryParse(this.textBoxHeight.Text, out s);
             if (type == AudioSoundRecorderApi.enumWaveScrollbarType.enumScrollbarWaveRectangle)
             {
                 if (s < 6)
@@ -140,8 +142,8 @@ namespace WaveformAnalyzerConfig
                 }
             }
             // The glass transparency factor must lie between 0 and 255 inclusive.
-            Int16 v = Convert.ToInt16(this.textBoxTranspGlassFactor.Text);
-            if (v < 0 || v > 255)
+            Int16 v;
+            if (!Int16.TryParse(this.textBoxTranspGlassFactor.Text, out v) || v < 0 || v > 255)
             {
                 this.textBoxTranspGlassFactor.Focus();
                 this.textBoxTranspGlassFactor.SelectAll();
@@ -151,9 +153,8 @@ namespace WaveformAnalyzerConfig
 
                 return;
             }
-            v = Convert.ToInt16(this.textBoxLinesWidth.Text);
             // Lines must be at least one pixel wide.
-            if (v < 1)
+            if (!Int16.TryParse(this.textBoxLinesWidth.Text, out v) || v < 1)
             {
                 this.textBoxLinesWidth.Focus();
                 this.textBoxLinesWidth.SelectAll();
@@ -163,14 +164,13 @@ namespace WaveformAnalyzerConfig
 
                 return;
             }
-            v = Convert.ToInt16(this.textBoxTranspGlass3DPos.Text);
-            if (v < 0 || v > 255)
+            if (!Int16.TryParse(this.textBoxTranspGlass3DPos.Text, out v) || v < 0 || v > 255)
             {
                this.textBoxTranspGlass3DPos.Focus();
                this.textBoxTranspGlass3DPos.SelectAll();
 
                MessageBox.Show("The specified value is not within the supported range. " +
-                   "Please, enter a number between 0 and 100");
+                   "Please, enter a number between 0 and 255");
 
                return;
             }

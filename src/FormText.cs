@@ -130,14 +130,14 @@ namespace WaveformAnalyzerConfig
 					default:
 						break;
 				}
-				
-				labelTicksSample.Font = m_fontText;
 			}
 			else
 			{
 				// Add a new graphic item
 				this.Text = "Add a new buddy text";
 			}
+			// The sample shows the font that OK will send, the item's own or the default.
+			labelTicksSample.Font = m_fontText;
 
 			// Set text box as numeric
 			int nextWindowLong = GetWindowLong(textBoxTranspFactor.Handle, GWL_STYLE);

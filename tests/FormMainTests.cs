@@ -32,13 +32,7 @@ namespace WaveformAnalyzerConfig.Tests
             string notAWav = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(notAWav, "not a sound");
             List<Form> messages = new List<Form>();
-            Ui.Click(form, "buttonLoadSound", dialog =>
-            {
-                if (dialog.Text == "Open")
-                    Ui.OpenFile(notAWav)(dialog);
-                else
-                    messages.Add(dialog);
-            });
+            Ui.Click(form, "buttonLoadSound", Ui.OpenFile("Load a sound file", notAWav, messages));
 
             Assert.Single(messages);
             Assert.Equal("Duration: 0 ms", Ui.Find<Label>(form, "labelDuration").Text);

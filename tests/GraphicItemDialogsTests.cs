@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -68,6 +69,18 @@ namespace WaveformAnalyzerConfig.Tests
             Assert.Empty(audioAPI.DisplayWaveformAnalyzer.GraphicItemUniqueIdsGet());
         }
 
+        [Theory]
+        [InlineData("textBoxStartPosition", "1s")]
+        [InlineData("textBoxVertPos", "99999")]
+        [InlineData("textBoxLineTransp", "")]
+        public void HorizontalLineRefusesBoxesThatHoldNoNumber(string box, string text)
+        {
+            FormHorzLines form = Ui.Shown(new FormHorzLines { audioAPI = audioAPI, m_nUniqueId = 0 });
+            Ui.Find<TextBox>(form, box).Text = text;
+            Ui.ClickOkRefused(form);
+            Assert.Empty(audioAPI.DisplayWaveformAnalyzer.GraphicItemUniqueIdsGet());
+        }
+
         [Fact]
         public void BuddyTextAddedOpensAgainToModifyIt()
         {
@@ -127,18 +140,36 @@ namespace WaveformAnalyzerConfig.Tests
             form.Close();
         }
 
-        [Fact]
-        public void BuddyPictureRefusesATransparentFactorAbove255()
+        [Theory]
+        [InlineData("textBoxTranspFactor", "256")]
+        [InlineData("textBoxTranspFactor", "")]
+        [InlineData("textBoxResizeHeight", "x")]
+        public void BuddyPictureRefusesATransparentFactorAbove255AndBoxesThatHoldNoNumber(string box, string text)
         {
             short nUniqueId = AddLine();
             FormPictures form = Ui.Shown(new FormPictures { audioAPI = audioAPI, m_nUniqueId = nUniqueId });
             form.m_strPathname = WriteBitmap();
-            Ui.Find<TextBox>(form, "textBoxTranspFactor").Text = "256";
+            Ui.Find<TextBox>(form, box).Text = text;
             Ui.ClickOkRefused(form);
 
             IntPtr hBitmap = IntPtr.Zero;
             audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyPictureGet(nUniqueId, ref hBitmap);
             Assert.Equal(IntPtr.Zero, hBitmap);
+        }
+
+        [Fact]
+        public void BuddyPictureBrowsedFileThatIsNoPictureGetsAMessageAndIsNotKept()
+        {
+            short nUniqueId = AddLine();
+            FormPictures form = Ui.Shown(new FormPictures { audioAPI = audioAPI, m_nUniqueId = nUniqueId });
+            string notAPicture = Path.GetTempFileName();
+            File.WriteAllText(notAPicture, "not a picture");
+            List<Form> messages = new List<Form>();
+            Ui.Click(form, "buttonBrowse", Ui.OpenFile("Load a picture file", notAPicture, messages));
+
+            Assert.Single(messages);
+            Assert.Equal("", form.m_strPathname);
+            form.Close();
         }
     }
 }

@@ -41,11 +41,14 @@ namespace WaveformAnalyzerConfig.Tests
             Assert.False(form.m_bCancel);
         }
 
-        [Fact]
-        public void GeneralSettingsRefuseAZoomBelow1()
+        [Theory]
+        [InlineData("textBoxZoom", "0")]
+        [InlineData("textBoxZoom", "")]
+        [InlineData("textBoxPosLineTransp", "a")]
+        public void GeneralSettingsRefuseAZoomBelow1AndBoxesThatHoldNoNumber(string box, string text)
         {
             FormGeneralSettings form = Ui.Shown(new FormGeneralSettings { audioAPI = audioAPI });
-            Ui.Find<TextBox>(form, "textBoxZoom").Text = "0";
+            Ui.Find<TextBox>(form, box).Text = text;
             Ui.ClickOkRefused(form);
             Assert.Equal(1, General().fHorizontalZoomFactor);
         }
@@ -167,6 +170,18 @@ namespace WaveformAnalyzerConfig.Tests
 
             Ui.Click(ShowScrollbars(0, "11"), "buttonOK", null);
             Assert.Equal(11, Scrollbars().nHeightInPixels);
+        }
+
+        [Theory]
+        [InlineData("textBoxHeight", "", "higher than 11")]
+        [InlineData("textBoxLinesWidth", "99999", "higher than 0")]
+        [InlineData("textBoxTranspGlass3DPos", "256", "between 0 and 255")]
+        public void ScrollbarsSettingsRefuseBoxesOutOfRangeAndNameTheRangeTaken(string box, string text, string range)
+        {
+            FormScrollbarsSettings form = ShowScrollbars(1, "30");
+            Ui.Find<TextBox>(form, box).Text = text;
+            Assert.EndsWith(range, Ui.ClickOkRefused(form));
+            Assert.Equal(20, Scrollbars().nHeightInPixels);
         }
 
         private void AssertScroller(IntPtr hWndWaveformScroller, int nIntensity, bool bPlayOnScroll, int nSensitivity)

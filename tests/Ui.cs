@@ -68,14 +68,16 @@ namespace WaveformAnalyzerConfig.Tests
 
         /// <summary>
         /// Clicks OK and asserts that it is refused: one message box, and the dialog stays open.
+        /// Hands back the text of the message, which Mono's message box keeps in msgbox_text.
         /// </summary>
-        public static void ClickOkRefused(Form dialog)
+        public static string ClickOkRefused(Form dialog)
         {
             List<Form> messages = new List<Form>();
             Click(dialog, "buttonOK", messages.Add);
-            Xunit.Assert.Single(messages);
+            Form message = Xunit.Assert.Single(messages);
             Xunit.Assert.True(dialog.Visible);
             dialog.Close();
+            return (string)message.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(message);
         }
 
         /// <summary>
@@ -117,6 +119,21 @@ namespace WaveformAnalyzerConfig.Tests
                     if (control.GetType() == typeof(ComboBox) && control.Text == "")
                         control.Text = path;
                 ClickButton(form, "Open");
+            };
+        }
+
+        /// <summary>
+        /// Answers the file dialog of the given title with the path, and collects each other form
+        /// that opens, such as the message that refuses the file.
+        /// </summary>
+        public static Action<Form> OpenFile(string title, string path, List<Form> others)
+        {
+            return form =>
+            {
+                if (form.Text == title)
+                    OpenFile(path)(form);
+                else
+                    others.Add(form);
             };
         }
 
