@@ -184,9 +184,8 @@ namespace WaveformAnalyzerConfig
 			}
 			// The width and transparency boxes are only converted below, so text that is no Int16
 			// is refused here first.
-			short nValue;
 			foreach (TextBox textBox in new TextBox[] { textBoxPosLineWidth, textBoxPosLineTransp, textBoxPlayLineWidth, textBoxPlayLineTransp }) {
-				if (!Int16.TryParse(textBox.Text, out nValue)) {
+				if (!Int16.TryParse(textBox.Text, out _)) {
 					textBox.Focus();
 					textBox.SelectAll();
 					MessageBox.Show("The specified value is not a number. Please, enter a number");
