@@ -160,15 +160,15 @@ namespace WaveformAnalyzerConfig
 			checkBoxAutoRefresh.Checked = generalSettings.bAutoRefresh;
 
             // Set the zoom and width text boxes to accept numbers only
-            int ret = GetWindowLong(textBoxZoom.Handle, GWL_STYLE);
+            int style = GetWindowLong(textBoxZoom.Handle, GWL_STYLE);
             // The edit style is ORed into the existing style bits, so the other bits are kept and
             // the box only accepts typed digits. Reading Handle forces the window to be created,
             // which is why this runs in Load rather than the constructor.
-            ret = SetWindowLong(textBoxZoom.Handle, GWL_STYLE, ret | ES_NUMBER);
-            ret = GetWindowLong(textBoxPosLineWidth.Handle, GWL_STYLE);
-            ret = SetWindowLong(textBoxPosLineWidth.Handle, GWL_STYLE, ret | ES_NUMBER);
-            ret = GetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE);
-            ret = SetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE, ret | ES_NUMBER);
+            style = SetWindowLong(textBoxZoom.Handle, GWL_STYLE, style | ES_NUMBER);
+            style = GetWindowLong(textBoxPosLineWidth.Handle, GWL_STYLE);
+            style = SetWindowLong(textBoxPosLineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
+            style = GetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE);
+            style = SetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
 		}
 
 		private void buttonOK_Click(object sender, System.EventArgs e)

@@ -78,17 +78,17 @@ namespace WaveformAnalyzerConfig {
             private void FormPictures_Load (object sender, System.EventArgs e) {
                 // The API writes a bitmap handle into this through the ref parameter. It stays
                 // zero when the item has no picture.
-                IntPtr TempPtr = (System.IntPtr)0;
+                IntPtr hBitmap = (System.IntPtr)0;
 
                 //  see if a picture has been defined already for the given buddy
-                audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyPictureGet (m_nUniqueId, ref TempPtr);
+                audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyPictureGet (m_nUniqueId, ref hBitmap);
 
                 // A zero handle means the item has no picture yet. The dialog then keeps the
                 // designer defaults: left-top alignment, white transparent colour, factor 0, size
                 // 0 x 0 and keep visible on.
-                if (TempPtr != (System.IntPtr)0) {
+                if (hBitmap != (System.IntPtr)0) {
                     this.Text = "Modify the buddy picture";
-                    Bitmap myBitmap = Bitmap.FromHbitmap (TempPtr);
+                    Bitmap myBitmap = Bitmap.FromHbitmap (hBitmap);
                     pictureBox1.BackgroundImage = myBitmap;
                     AudioSoundRecorderApi.WANALYZER_BUDDY_PICTURE wanalyzer_buddy_picture = new WANALYZER_BUDDY_PICTURE();
                     audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyPictureParamsGet (m_nUniqueId, ref wanalyzer_buddy_picture);
@@ -206,23 +206,23 @@ namespace WaveformAnalyzerConfig {
                 // A Bitmap built from a path keeps the file open for as long as the bitmap lives.
                 // Here that is for as long as it stays the preview background. A file that is no
                 // picture gets a message, and the previous choice is kept.
-                Bitmap someOtherBitmap;
-                try { someOtherBitmap = new Bitmap (openFileDialog1.FileName); }
+                Bitmap bitmap;
+                try { bitmap = new Bitmap (openFileDialog1.FileName); }
                 catch (ArgumentException) {
                     MessageBox.Show ("The selected file is not a supported picture");
                     return;
                 }
                 m_strPathname = openFileDialog1.FileName;
                 if (pictureBox1.BackgroundImage != null) pictureBox1.BackgroundImage.Dispose();
-                pictureBox1.BackgroundImage = someOtherBitmap;
+                pictureBox1.BackgroundImage = bitmap;
                 // The top-left pixel is taken as the default transparent colour. For example, a
                 // logo drawn on a white background gets white. The user can still change it
                 // through the colour swatch.
-                labelTranspColor.BackColor = someOtherBitmap.GetPixel (0,0);
+                labelTranspColor.BackColor = bitmap.GetPixel (0,0);
                 // Defaulting the resize fields to the file's own dimensions means pressing OK
                 // without editing keeps the picture at its native size.
-                textBoxResizeWidth.Text = (someOtherBitmap.Width).ToString();
-                textBoxResizeHeight.Text = (someOtherBitmap.Height).ToString();
+                textBoxResizeWidth.Text = (bitmap.Width).ToString();
+                textBoxResizeHeight.Text = (bitmap.Height).ToString();
             }
 
             /// <summary>

@@ -53,30 +53,30 @@ namespace WaveformAnalyzerConfig
             textBoxAmplitudeWidth.Text = setRulers.nVertRulerWidthInPix.ToString();
             textBoxTopTimeHeight.Text = setRulers.nTopRulerHeightInPix.ToString();
             textBoxBottomTimeHeight.Text = setRulers.nBottomRulerHeightInPix.ToString();
-            int _tmp = GetWindowLong(textBoxAmplitudeWidth.Handle, GWL_STYLE);
+            int style = GetWindowLong(textBoxAmplitudeWidth.Handle, GWL_STYLE);
             SetWindowLong(
                 textBoxAmplitudeWidth.Handle,
                 GWL_STYLE,
-                _tmp | ES_NUMBER);
+                style | ES_NUMBER);
 
-            _tmp = GetWindowLong(textBoxTopTimeHeight.Handle, GWL_STYLE);
+            style = GetWindowLong(textBoxTopTimeHeight.Handle, GWL_STYLE);
             SetWindowLong(
                 textBoxTopTimeHeight.Handle,
                 GWL_STYLE,
-                _tmp | ES_NUMBER);
+                style | ES_NUMBER);
 
-            _tmp = GetWindowLong(textBoxBottomTimeHeight.Handle, GWL_STYLE);
+            style = GetWindowLong(textBoxBottomTimeHeight.Handle, GWL_STYLE);
             SetWindowLong(
                 textBoxBottomTimeHeight.Handle,
                 GWL_STYLE,
-                _tmp | ES_NUMBER);
+                style | ES_NUMBER);
 
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            short _val;
-            if (!short.TryParse(textBoxTopTimeHeight.Text, out _val) || _val < 15)
+            short nValue;
+            if (!short.TryParse(textBoxTopTimeHeight.Text, out nValue) || nValue < 15)
             {
                 textBoxTopTimeHeight.Focus();
                 textBoxTopTimeHeight.SelectAll();
@@ -84,7 +84,7 @@ namespace WaveformAnalyzerConfig
                 return;
             }
 
-            if (!short.TryParse(textBoxBottomTimeHeight.Text, out _val) || _val < 15)
+            if (!short.TryParse(textBoxBottomTimeHeight.Text, out nValue) || nValue < 15)
             {
                 textBoxBottomTimeHeight.Focus();
                 textBoxBottomTimeHeight.SelectAll();
@@ -92,7 +92,7 @@ namespace WaveformAnalyzerConfig
                 return;
             }
             
-            if (!short.TryParse(textBoxAmplitudeWidth.Text, out _val) || _val < 35)
+            if (!short.TryParse(textBoxAmplitudeWidth.Text, out nValue) || nValue < 35)
             {
                 textBoxAmplitudeWidth.Focus();
                 textBoxAmplitudeWidth.SelectAll();

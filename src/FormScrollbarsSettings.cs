@@ -48,39 +48,39 @@ namespace WaveformAnalyzerConfig
             this.comboBoxTranspGlassType.Items.Add("3D Horizontal");
             
             // Get the current settings
-            AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS th;
-            th = new AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS();
-            // Fills th with the component's current values so the controls open showing the live
-            // state.
-            this.audioAPI.DisplayWaveformAnalyzer.SettingsScrollbarsGet(ref th);
+            AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS settings;
+            settings = new AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS();
+            // Fills settings with the component's current values so the controls open showing the
+            // live state.
+            this.audioAPI.DisplayWaveformAnalyzer.SettingsScrollbarsGet(ref settings);
 
             // Assign received settings to the dialog box controls
-            this.labelScrollbarsBackground.BackColor = th.colorBackground;                
-            this.labelScrollbarsThumb.BackColor = th.colorThumb;
-            this.labelScrollbarsVisibleRange.BackColor = th.colorVisibleRange;
-            this.checkBoxScrollbarTop.Checked = th.bVisibleTop;
-            this.checkBoxScrollbarBottom.Checked = th.bVisibleBottom;
-            this.textBoxHeight.Text = th.nHeightInPixels.ToString();
-            this.textBoxLinesWidth.Text = th.nVisibleRangeLinesWidth.ToString();
-            this.textBoxTranspGlassFactor.Text = th.nVisibleRangeTranspGlassFactor.ToString();
-            this.textBoxTranspGlass3DPos.Text = th.nTransparentGlassPos3D.ToString();
-            this.checkBoxEnabledPlayback.Checked = th.bEnabledDuringPlayback;
-            this.checkBoxTranspGlassInvert.Checked = th.bTransparentGlassInvert3D;
-            this.comboBoxType.SelectedIndex = (int)th.nType;
-            this.comboBoxVisibleRangeType.SelectedIndex = (int)th.nVisibleRangeType;
-            this.comboBoxTranspGlassType.SelectedIndex = (int)th.nTransparentGlassType;
+            this.labelScrollbarsBackground.BackColor = settings.colorBackground;                
+            this.labelScrollbarsThumb.BackColor = settings.colorThumb;
+            this.labelScrollbarsVisibleRange.BackColor = settings.colorVisibleRange;
+            this.checkBoxScrollbarTop.Checked = settings.bVisibleTop;
+            this.checkBoxScrollbarBottom.Checked = settings.bVisibleBottom;
+            this.textBoxHeight.Text = settings.nHeightInPixels.ToString();
+            this.textBoxLinesWidth.Text = settings.nVisibleRangeLinesWidth.ToString();
+            this.textBoxTranspGlassFactor.Text = settings.nVisibleRangeTranspGlassFactor.ToString();
+            this.textBoxTranspGlass3DPos.Text = settings.nTransparentGlassPos3D.ToString();
+            this.checkBoxEnabledPlayback.Checked = settings.bEnabledDuringPlayback;
+            this.checkBoxTranspGlassInvert.Checked = settings.bTransparentGlassInvert3D;
+            this.comboBoxType.SelectedIndex = (int)settings.nType;
+            this.comboBoxVisibleRangeType.SelectedIndex = (int)settings.nVisibleRangeType;
+            this.comboBoxTranspGlassType.SelectedIndex = (int)settings.nTransparentGlassType;
 
             // Each set bit checks its box. A clear bit leaves the box at its designer default of
             // unchecked.
-            if ((th.nGraphicItemsMask & AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskVertLine) != 0)
+            if ((settings.nGraphicItemsMask & AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskVertLine) != 0)
             {
                 this.checkBoxVerticalLines.Checked = true;
             }
-            if ((th.nGraphicItemsMask & AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskHorLine) != 0)
+            if ((settings.nGraphicItemsMask & AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskHorLine) != 0)
             {
                 this.checkBoxHorizontalLines.Checked = true;
             }
-            if ((th.nGraphicItemsMask & AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskRange) != 0)
+            if ((settings.nGraphicItemsMask & AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskRange) != 0)
             {
                 this.checkBoxWaveRanges.Checked = true;
             }
@@ -111,13 +111,13 @@ namespace WaveformAnalyzerConfig
             AudioSoundRecorderApi.enumWaveScrollbarType type = (AudioSoundRecorderApi.enumWaveScrollbarType)comboBoxType.SelectedIndex;
             // The minimum height depends on the scrollbar type: at least 6 pixels for the
             // rectangle type and at least 12 for the waveform type. Any other type has no minimum
-            // here. Text that is no Int16 (empty, or above 32767) leaves s at 0, below either
-            // minimum.
-            Int16 s;
-            Int16.TryParse(this.textBoxHeight.Text, out s);
+            // here. Text that is no Int16 (empty, or above 32767) leaves nHeight at 0, below
+            // either minimum.
+            Int16 nHeight;
+            Int16.TryParse(this.textBoxHeight.Text, out nHeight);
             if (type == AudioSoundRecorderApi.enumWaveScrollbarType.enumScrollbarWaveRectangle)
             {
-                if (s < 6)
+                if (nHeight < 6)
                 {
                     this.textBoxHeight.Focus();
                     this.textBoxHeight.SelectAll();
@@ -130,7 +130,7 @@ namespace WaveformAnalyzerConfig
             }
             else if (type == AudioSoundRecorderApi.enumWaveScrollbarType.enumScrollbarWaveWaveform)
             {
-                if (s < 12)
+                if (nHeight < 12)
                 {
                     this.textBoxHeight.Focus();
                     this.textBoxHeight.SelectAll();
@@ -175,45 +175,45 @@ namespace WaveformAnalyzerConfig
                return;
             }
 
-            AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS th;
-            th = new AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS();
+            AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS settings;
+            settings = new AudioSoundRecorderApi.WANALYZER_SCROLLBARS_SETTINGS();
             // Reads the current settings again so that any field not assigned below keeps the
             // component's value instead of a zeroed default.
-            this.audioAPI.DisplayWaveformAnalyzer.SettingsScrollbarsGet(ref th);
+            this.audioAPI.DisplayWaveformAnalyzer.SettingsScrollbarsGet(ref settings);
 
-            th.colorBackground = this.labelScrollbarsBackground.BackColor;
-            th.colorThumb = this.labelScrollbarsThumb.BackColor;
-            th.colorVisibleRange = this.labelScrollbarsVisibleRange.BackColor;
-            th.bVisibleTop = this.checkBoxScrollbarTop.Checked;
-            th.bVisibleBottom = this.checkBoxScrollbarBottom.Checked;
-            th.nHeightInPixels = s;
-            th.nVisibleRangeLinesWidth = Convert.ToInt16(textBoxLinesWidth.Text);
-            th.nVisibleRangeTranspGlassFactor = Convert.ToInt16(this.textBoxTranspGlassFactor.Text);
-            th.nTransparentGlassType = (AudioSoundRecorderApi.enumTranspGlassType)this.comboBoxTranspGlassType.SelectedIndex;
-            th.nTransparentGlassPos3D = Convert.ToInt16(textBoxTranspGlass3DPos.Text);
-            th.bTransparentGlassInvert3D = this.checkBoxTranspGlassInvert.Checked;
-            th.nType = (AudioSoundRecorderApi.enumWaveScrollbarType)this.comboBoxType.SelectedIndex;
-            th.nVisibleRangeType = (AudioSoundRecorderApi.enumScrollbarWaveVisibleRangeType)this.comboBoxVisibleRangeType.SelectedIndex;
-            th.bEnabledDuringPlayback = this.checkBoxEnabledPlayback.Checked;
+            settings.colorBackground = this.labelScrollbarsBackground.BackColor;
+            settings.colorThumb = this.labelScrollbarsThumb.BackColor;
+            settings.colorVisibleRange = this.labelScrollbarsVisibleRange.BackColor;
+            settings.bVisibleTop = this.checkBoxScrollbarTop.Checked;
+            settings.bVisibleBottom = this.checkBoxScrollbarBottom.Checked;
+            settings.nHeightInPixels = nHeight;
+            settings.nVisibleRangeLinesWidth = Convert.ToInt16(textBoxLinesWidth.Text);
+            settings.nVisibleRangeTranspGlassFactor = Convert.ToInt16(this.textBoxTranspGlassFactor.Text);
+            settings.nTransparentGlassType = (AudioSoundRecorderApi.enumTranspGlassType)this.comboBoxTranspGlassType.SelectedIndex;
+            settings.nTransparentGlassPos3D = Convert.ToInt16(textBoxTranspGlass3DPos.Text);
+            settings.bTransparentGlassInvert3D = this.checkBoxTranspGlassInvert.Checked;
+            settings.nType = (AudioSoundRecorderApi.enumWaveScrollbarType)this.comboBoxType.SelectedIndex;
+            settings.nVisibleRangeType = (AudioSoundRecorderApi.enumScrollbarWaveVisibleRangeType)this.comboBoxVisibleRangeType.SelectedIndex;
+            settings.bEnabledDuringPlayback = this.checkBoxEnabledPlayback.Checked;
             // The mask is rebuilt from zero, so only the three bits backed by checkboxes can end
             // up set. Any other bit that was set before is cleared. With all three boxes ticked,
             // the mask is VertLine | HorLine | Range.
-            th.nGraphicItemsMask = 0;
+            settings.nGraphicItemsMask = 0;
             if (this.checkBoxVerticalLines.Checked == true)
             {
-                th.nGraphicItemsMask = th.nGraphicItemsMask | AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskVertLine;
+                settings.nGraphicItemsMask = settings.nGraphicItemsMask | AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskVertLine;
             }
             if (this.checkBoxHorizontalLines.Checked == true)
             {
-                th.nGraphicItemsMask = th.nGraphicItemsMask | AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskHorLine;
+                settings.nGraphicItemsMask = settings.nGraphicItemsMask | AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskHorLine;
             }
             if (this.checkBoxWaveRanges.Checked == true)
             {
-                th.nGraphicItemsMask = th.nGraphicItemsMask | AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskRange;
+                settings.nGraphicItemsMask = settings.nGraphicItemsMask | AudioSoundRecorderApi.enumGraphicItemMaskValues.enumScrollbarsGraphicsMaskRange;
             }
             // Runs only after every check above has passed, so the component never receives a
             // partly validated set.
-            this.audioAPI.DisplayWaveformAnalyzer.SettingsScrollbarsSet(th);
+            this.audioAPI.DisplayWaveformAnalyzer.SettingsScrollbarsSet(settings);
 
             // Tells the caller that the settings were applied. ControlBox is off, so the OK and
             // Cancel buttons are the usual ways to close the form.
@@ -237,9 +237,9 @@ namespace WaveformAnalyzerConfig
         {
             this.colorDialog1.Color = this.labelScrollbarsBackground.BackColor;
             
-            DialogResult th;
-            th = this.colorDialog1.ShowDialog();
-            if (th != DialogResult.OK)
+            DialogResult dr;
+            dr = this.colorDialog1.ShowDialog();
+            if (dr != DialogResult.OK)
                 return;
 
             this.labelScrollbarsBackground.BackColor = this.colorDialog1.Color;
@@ -249,9 +249,9 @@ namespace WaveformAnalyzerConfig
         {
             this.colorDialog1.Color = this.labelScrollbarsThumb.BackColor;
             
-            DialogResult th;
-            th = this.colorDialog1.ShowDialog();
-            if (th != DialogResult.OK)
+            DialogResult dr;
+            dr = this.colorDialog1.ShowDialog();
+            if (dr != DialogResult.OK)
                 return;
 
             this.labelScrollbarsThumb.BackColor = this.colorDialog1.Color;
@@ -261,9 +261,9 @@ namespace WaveformAnalyzerConfig
         {
             this.colorDialog1.Color = this.labelScrollbarsVisibleRange.BackColor;
             
-            DialogResult th;
-            th = this.colorDialog1.ShowDialog();
-            if (th != DialogResult.OK)
+            DialogResult dr;
+            dr = this.colorDialog1.ShowDialog();
+            if (dr != DialogResult.OK)
                 return;
 
             this.labelScrollbarsVisibleRange.BackColor = this.colorDialog1.Color;

@@ -14,7 +14,7 @@ namespace WaveformAnalyzerConfig
     /// </summary>
     public class FormScrollerSettings : Form
     {
-        #region ...
+        #region Window style calls
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetWindowLong")]
         public static extern int SetWindowLong(IntPtr window, int index, int value);
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "GetWindowLong")]
@@ -40,7 +40,7 @@ namespace WaveformAnalyzerConfig
         /// </summary>
         public bool m_bCancel;
 
-        #region  ...
+        #region Windows Form Designer generated code
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -726,17 +726,17 @@ namespace WaveformAnalyzerConfig
 
             // Reading Handle creates the native edit control if it does not exist yet, so the
             // style can be changed here in Load. OR-ing the bit in keeps the existing style bits.
-            int retval1 = GetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE);
-            SetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE, retval1 | ES_NUMBER);
+            int style = GetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE);
+            SetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
 
-            retval1 = GetWindowLong(textBoxWaveIntensity.Handle, GWL_STYLE);
-            SetWindowLong(textBoxWaveIntensity.Handle, GWL_STYLE, retval1 | ES_NUMBER);
+            style = GetWindowLong(textBoxWaveIntensity.Handle, GWL_STYLE);
+            SetWindowLong(textBoxWaveIntensity.Handle, GWL_STYLE, style | ES_NUMBER);
 
-            retval1 = GetWindowLong(textBoxPlayLineTransp.Handle, GWL_STYLE);
-            SetWindowLong(textBoxPlayLineTransp.Handle, GWL_STYLE, retval1 | ES_NUMBER);
+            style = GetWindowLong(textBoxPlayLineTransp.Handle, GWL_STYLE);
+            SetWindowLong(textBoxPlayLineTransp.Handle, GWL_STYLE, style | ES_NUMBER);
             
-            retval1 = GetWindowLong(textBoxSensitivity.Handle, GWL_STYLE);
-            SetWindowLong(textBoxSensitivity.Handle, GWL_STYLE, retval1 | ES_NUMBER);
+            style = GetWindowLong(textBoxSensitivity.Handle, GWL_STYLE);
+            SetWindowLong(textBoxSensitivity.Handle, GWL_STYLE, style | ES_NUMBER);
         }
 
         /// <summary>
@@ -746,17 +746,17 @@ namespace WaveformAnalyzerConfig
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            Int16 nIften;
+            Int16 nValue;
             // TryParse into Int16 also rejects anything beyond 32767, so "99999" fails before the
             // range test is reached.
-            if (!Int16.TryParse(textBoxWaveIntensity.Text, out nIften) || nIften < 0 || nIften > 100)
+            if (!Int16.TryParse(textBoxWaveIntensity.Text, out nValue) || nValue < 0 || nValue > 100)
             {
                 this.textBoxWaveIntensity.Focus();
                 this.textBoxWaveIntensity.SelectAll();
                 MessageBox.Show("The specified value is not within the supported range. Please, enter a number between 0 and 100");
                 return;
             }
-            if (!Int16.TryParse(textBoxPlayLineTransp.Text, out nIften) || nIften < 0 || nIften > 255)
+            if (!Int16.TryParse(textBoxPlayLineTransp.Text, out nValue) || nValue < 0 || nValue > 255)
             {
                 this.textBoxPlayLineTransp.Focus();
                 this.textBoxPlayLineTransp.SelectAll();
@@ -764,7 +764,7 @@ namespace WaveformAnalyzerConfig
                 return;
             }
             // The only upper bound is what Int16 can hold, giving a range of 1 to 32767.
-            if (!Int16.TryParse(textBoxPlayLineWidth.Text, out nIften) || nIften < 1)
+            if (!Int16.TryParse(textBoxPlayLineWidth.Text, out nValue) || nValue < 1)
             {
                 this.textBoxPlayLineWidth.Focus();
                 this.textBoxPlayLineWidth.SelectAll();

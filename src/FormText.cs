@@ -140,14 +140,14 @@ namespace WaveformAnalyzerConfig
 			labelTicksSample.Font = m_fontText;
 
 			// Set text box as numeric
-			int nextWindowLong = GetWindowLong(textBoxTranspFactor.Handle, GWL_STYLE);
+			int style = GetWindowLong(textBoxTranspFactor.Handle, GWL_STYLE);
 			// ES_NUMBER only filters typed characters, so buttonOK_Click still parses and
 			// range-checks both boxes. Reading Handle here works because the window already exists
 			// during Load.
-			SetWindowLong(textBoxTranspFactor.Handle, GWL_STYLE, nextWindowLong | ES_NUMBER);
+			SetWindowLong(textBoxTranspFactor.Handle, GWL_STYLE, style | ES_NUMBER);
 
-			nextWindowLong = GetWindowLong(textBoxOutlineWidth.Handle, GWL_STYLE);
-			SetWindowLong(textBoxOutlineWidth.Handle, GWL_STYLE, nextWindowLong | ES_NUMBER);
+			style = GetWindowLong(textBoxOutlineWidth.Handle, GWL_STYLE);
+			SetWindowLong(textBoxOutlineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
 		}
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
