@@ -164,11 +164,11 @@ namespace WaveformAnalyzerConfig
             // The edit style is ORed into the existing style bits, so the other bits are kept and
             // the box only accepts typed digits. Reading Handle forces the window to be created,
             // which is why this runs in Load rather than the constructor.
-            style = SetWindowLong(textBoxZoom.Handle, GWL_STYLE, style | ES_NUMBER);
+            SetWindowLong(textBoxZoom.Handle, GWL_STYLE, style | ES_NUMBER);
             style = GetWindowLong(textBoxPosLineWidth.Handle, GWL_STYLE);
-            style = SetWindowLong(textBoxPosLineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
+            SetWindowLong(textBoxPosLineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
             style = GetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE);
-            style = SetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
+            SetWindowLong(textBoxPlayLineWidth.Handle, GWL_STYLE, style | ES_NUMBER);
 		}
 
 		private void buttonOK_Click(object sender, System.EventArgs e)

@@ -78,7 +78,7 @@ namespace WaveformAnalyzerConfig {
             private void FormPictures_Load (object sender, System.EventArgs e) {
                 // The API writes a bitmap handle into this through the ref parameter. It stays
                 // zero when the item has no picture.
-                IntPtr hBitmap = (System.IntPtr)0;
+                IntPtr hBitmap = IntPtr.Zero;
 
                 //  see if a picture has been defined already for the given buddy
                 audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyPictureGet (m_nUniqueId, ref hBitmap);
@@ -86,14 +86,13 @@ namespace WaveformAnalyzerConfig {
                 // A zero handle means the item has no picture yet. The dialog then keeps the
                 // designer defaults: left-top alignment, white transparent colour, factor 0, size
                 // 0 x 0 and keep visible on.
-                if (hBitmap != (System.IntPtr)0) {
+                if (hBitmap != IntPtr.Zero) {
                     this.Text = "Modify the buddy picture";
-                    Bitmap myBitmap = Bitmap.FromHbitmap (hBitmap);
-                    pictureBox1.BackgroundImage = myBitmap;
+                    pictureBox1.BackgroundImage = Bitmap.FromHbitmap (hBitmap);
                     AudioSoundRecorderApi.WANALYZER_BUDDY_PICTURE wanalyzer_buddy_picture = new WANALYZER_BUDDY_PICTURE();
                     audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyPictureParamsGet (m_nUniqueId, ref wanalyzer_buddy_picture);
 
-                    textBoxTranspFactor.Text = (wanalyzer_buddy_picture.nTranspFactor).ToString();
+                    textBoxTranspFactor.Text = wanalyzer_buddy_picture.nTranspFactor.ToString();
                     labelTranspColor.BackColor = wanalyzer_buddy_picture.colorTransp;
 
                     // If the stored alignment matches none of these cases, the designer default
@@ -110,8 +109,8 @@ namespace WaveformAnalyzerConfig {
                         case AudioSoundRecorderApi.enumBuddyAlignment.BUA_RIGHT_BOTTOM: radioButtonRB.Checked = true; break;
                     }
 
-                    textBoxResizeWidth.Text =  (wanalyzer_buddy_picture.nResizeWidth).ToString();
-                    textBoxResizeHeight.Text = (wanalyzer_buddy_picture.nResizeHeight).ToString();
+                    textBoxResizeWidth.Text =  wanalyzer_buddy_picture.nResizeWidth.ToString();
+                    textBoxResizeHeight.Text = wanalyzer_buddy_picture.nResizeHeight.ToString();
 
                     checkBoxKeepVisible.Checked =  (wanalyzer_buddy_picture.bKeepVisible == true);
                 }
@@ -221,8 +220,8 @@ namespace WaveformAnalyzerConfig {
                 labelTranspColor.BackColor = bitmap.GetPixel (0,0);
                 // Defaulting the resize fields to the file's own dimensions means pressing OK
                 // without editing keeps the picture at its native size.
-                textBoxResizeWidth.Text = (bitmap.Width).ToString();
-                textBoxResizeHeight.Text = (bitmap.Height).ToString();
+                textBoxResizeWidth.Text = bitmap.Width.ToString();
+                textBoxResizeHeight.Text = bitmap.Height.ToString();
             }
 
             /// <summary>

@@ -806,13 +806,13 @@ namespace WaveformAnalyzerConfig
             oSettings.nWaveLineIntensityFactor = Convert.ToInt16(textBoxWaveIntensity.Text);
             // The mask is rebuilt from the three check boxes alone. Any other bits the scroller
             // had set are cleared by this reset.
-            oSettings.nGraphicItemsMask = (enumGraphicItemMaskValues)0;
+            oSettings.nGraphicItemsMask = 0;
             if(this.checkBoxVerticalLines.Checked)
-                oSettings.nGraphicItemsMask |= (enumGraphicItemMaskValues)(enumGraphicItemMaskValues.WSC_MASK_GRAPHIC_ITEM_VERTICALLINES);
+                oSettings.nGraphicItemsMask |= enumGraphicItemMaskValues.WSC_MASK_GRAPHIC_ITEM_VERTICALLINES;
             if (this.checkBoxHorizontalLines.Checked)
-                oSettings.nGraphicItemsMask |= (enumGraphicItemMaskValues)(enumGraphicItemMaskValues.WSC_MASK_GRAPHIC_ITEM_HORIZONTALLINES);
+                oSettings.nGraphicItemsMask |= enumGraphicItemMaskValues.WSC_MASK_GRAPHIC_ITEM_HORIZONTALLINES;
             if (this.checkBoxWaveRanges.Checked)
-                oSettings.nGraphicItemsMask |= (enumGraphicItemMaskValues)(enumGraphicItemMaskValues.WSC_MASK_GRAPHIC_ITEM_WAVERANGES);
+                oSettings.nGraphicItemsMask |= enumGraphicItemMaskValues.WSC_MASK_GRAPHIC_ITEM_WAVERANGES;
 
             audioAPI.DisplayWaveformScroller.SettingsSet(m_hWndWaveformScroller, oSettings);
 

@@ -73,11 +73,10 @@ namespace WaveformAnalyzerConfig
 		{
 			// Get scale information
 			String strText = "";
-			AudioSoundRecorderApi.enumErrorCodes errCode = AudioSoundRecorderApi.enumErrorCodes.ERR_NOERROR;
 			// The return code decides the mode. ERR_NOERROR means the item already has buddy text,
 			// so the dialog edits it. Any other code leaves the designer defaults for a new one.
 			// m_fontText is passed by ref and may be replaced by the item's font.
-			errCode = audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyTextGet(m_nUniqueId, ref strText, ref m_fontText);
+			AudioSoundRecorderApi.enumErrorCodes errCode = audioAPI.DisplayWaveformAnalyzer.GraphicItemBuddyTextGet(m_nUniqueId, ref strText, ref m_fontText);
 			if (errCode == AudioSoundRecorderApi.enumErrorCodes.ERR_NOERROR)
 			{
 				// Modify a graphic item
