@@ -173,10 +173,10 @@ namespace WaveformAnalyzerConfig
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
-			short hZF;
+			short nZoomFactor;
 			// Zoom factors below 1, and text that is no Int16 (empty, letters, above 32767), are
 			// rejected, and focus goes back to the box with its text selected for re-entry.
-			if (!Int16.TryParse(textBoxZoom.Text, out hZF) || hZF < 1) {
+			if (!Int16.TryParse(textBoxZoom.Text, out nZoomFactor) || nZoomFactor < 1) {
 				textBoxZoom.Focus();
 				textBoxZoom.SelectAll();
 				MessageBox.Show("The specified zoom factor is not within the supported range. Please, enter a number higher than 1");
